@@ -1,0 +1,13 @@
+namespace App
+{
+	internal sealed class ArrayLengthReader
+	{
+		/// <summary>
+		/// Returns the length as nuint; a null array throws NullReferenceException.
+		/// </summary>
+		internal static nuint GetLength(object[] c)
+		{
+			return (nuint)c.Length;
+		}
+	}
+}

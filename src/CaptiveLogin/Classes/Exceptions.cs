@@ -1,0 +1,58 @@
+using System;
+using System.Runtime.Serialization;
+
+/*
+  Exception handler of arguments passed to the application.
+*/
+
+namespace CaptiveLogin.Classes {
+
+    // ------------------------------------
+    // Trivial class to notify of a missing argument.
+    // ------------------------------------
+    [Serializable]
+    public class MissingArgumentException : Exception {
+
+        public MissingArgumentException(string p) :
+            base($"Missing required argument: '{p}'.") {
+        }
+        /// <summary>
+        /// Formatters call this constructor when deserializing. Without it, the Serializable
+        /// attribute alone cannot rebuild the exception.
+        /// </summary>
+        protected MissingArgumentException(SerializationInfo info, StreamingContext context) : base(info, context) {
+        }
+    }
+
+    [Serializable]
+    public class UnknownArgumentException : Exception {
+
+        public UnknownArgumentException(string p) :
+            base($"Unkown argument: '{p}'.") {
+        }
+        protected UnknownArgumentException(SerializationInfo info, StreamingContext context) : base(info, context) {
+        }
+
+    }
+
+    [Serializable]
+    public class OutOfRangeArgumentException : Exception {
+        protected OutOfRangeArgumentException(SerializationInfo info, StreamingContext context) : base(info, context) {
+        }
+    }
+
+    [Serializable]
+    public class WrongArgumentException : Exception {
+
+        /// <summary>
+        /// The message names only the argument and ends with a colon. The reason it was rejected
+        /// travels in innerException, so handlers should show both.
+        /// </summary>
+        public WrongArgumentException(string p, Exception innerException) :
+           base($"Required argument '{p}':", innerException) {
+        }
+
+        protected WrongArgumentException(SerializationInfo info, StreamingContext context) : base(info, context) {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace App
+{
+	internal sealed class JaggedFloatArrayFactory
+	{
+		/// <summary>
+		/// Only the outer array is created; every inner float array starts null.
+		/// </summary>
+		internal static float[][] CreateJaggedFloatArray(int c)
+		{
+			return new float[c][];
+		}
+	}
+}

@@ -1,0 +1,13 @@
+namespace App
+{
+	internal sealed class ObjectArrayFactory
+	{
+		/// <summary>
+		/// A negative count throws OverflowException; zero gives an empty array.
+		/// </summary>
+		internal static object[] CreateObjectArray(int c)
+		{
+			return new object[c];
+		}
+	}
+}

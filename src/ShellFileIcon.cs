@@ -1,0 +1,158 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Drawing;
+using System.Windows.Forms;
+namespace App
+{
+    /// <summary>
+    /// Runs one shell lookup for a file and keeps its icon, display name and type name, all filled
+    /// by LoadIconInfo.
+    /// </summary>
+    public sealed class ShellFileIcon
+    {
+        private string fileName;
+        private string displayName;
+        private string typeName;
+        private ShellFileIcon.ShellIconFlags flags;
+        private Icon icon;
+
+        public ShellFileIcon()
+        {
+            this.flags = (ShellFileIcon.ShellIconFlags)ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(2200);
+        }
+
+        /// <summary>
+        /// Chains to the parameterless constructor so the default flags are set before the lookup
+        /// runs.
+        /// </summary>
+        public ShellFileIcon(string fileName)
+          : this()
+        {
+            this.fileName = fileName;
+            LoadIconInfo();
+        }
+
+        /// <summary>
+        /// Does not chain, so the default flags are never applied. The given flags alone decide
+        /// what the shell fills in.
+        /// </summary>
+        public ShellFileIcon(string fileName, ShellFileIcon.ShellIconFlags flags)
+        {
+            this.fileName = fileName;
+            this.flags = flags;
+            LoadIconInfo();
+        }
+
+        public ShellFileIcon.ShellIconFlags Flags
+        {
+            get { return this.flags; }
+            set { this.flags = value; }
+        }
+
+        public string FileName
+        {
+            get { return this.fileName; }
+            set { this.fileName = value; }
+        }
+
+        public Icon Icon
+        {
+            get { return this.icon; }
+        }
+
+        public string DisplayName
+        {
+            get { return this.displayName; }
+        }
+
+        public string TypeName
+        {
+            get { return this.typeName; }
+        }
+
+        /// <summary>
+        /// Resets all results first, so a failed lookup leaves the application icon and empty names
+        /// instead of values from an earlier file. Changing FileName or Flags does not reload; call
+        /// this again.
+        /// </summary>
+        public void LoadIconInfo()
+        {
+            this.icon = Holder57.AppIcon;
+            this.typeName = "";
+            this.displayName = "";
+            ShellFileIcon.ShFileInfo info;
+            info = new ShellFileIcon.ShFileInfo();
+            uint size = (uint)Holder11.c8bb485a242216ec0346dbc2ba0822cf1(Holder79.c8bb485a242216ec0346dbc2ba0822cf1((object)info));
+            // A zero return means the lookup failed. Only then is the system error read, logged
+            // and formatted.
+            if (ShellFileIcon.SHGetFileInfo(this.fileName, ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(2172), ref info, size, (uint)this.flags) != 0)
+            {
+                if (SingletonHolder109.c8bb485a242216ec0346dbc2ba0822cf1(info.IconHandle, IntPtr.Zero))
+                    this.icon = SingletonHolder122.c8bb485a242216ec0346dbc2ba0822cf1(info.IconHandle);
+                this.typeName = info.TypeName;
+                this.displayName = info.DisplayName;
+                return;
+            }
+            int error = ShellFileIcon.GetLastError();
+            c9b05483fe310c7b9e7f495eac3479331.c8bb485a242216ec0346dbc2ba0822cf1(ResourceStringTable.c04f9cc99557f12f541fea39875883c32(4922), (object)error);
+            string buffer = SingletonHolder76.c8bb485a242216ec0346dbc2ba0822cf1((char)ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(2176), ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(2180));
+            int length = ShellFileIcon.FormatMessage(ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(2184), IntPtr.Zero, error, ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(2188), buffer, (uint)ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(2192), ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(2196));
+            Holder84.c8bb485a242216ec0346dbc2ba0822cf1(ResourceStringTable.c04f9cc99557f12f541fea39875883c32(4941), (object)length, buffer);
+        }
+
+        /// <summary>
+        /// Values of 256 and above choose what to retrieve. The low bits choose icon size and
+        /// variants. LargeIcon is 0, so it cannot be tested as a set bit; it is simply the absence
+        /// of SmallIcon.
+        /// </summary>
+        [Flags]
+        public enum ShellIconFlags
+        {
+            WithIcon = 256, // 0x00000100
+            WithDisplayName = 512, // 0x00000200
+            WithTypeName = 1024, // 0x00000400
+            WithAttributes = 2048, // 0x00000800
+            WithIconLocation = 4096, // 0x00001000
+            WithExeType = 8192, // 0x00002000
+            WithSysIconIndex = 16384, // 0x00004000
+            WithLinkOverlay = 32768, // 0x00008000
+            WithSelected = 65536, // 0x00010000
+            WithAttributesSpecified = 131072, // 0x00020000
+            LargeIcon = 0,
+            SmallIcon = 1,
+            OpenIcon = 2,
+            ShellIconSize = 4,
+            UseFileAttributes = 0x10,
+            AddOverlays = 0x20,
+            OverlayIndex = 0x40
+        }
+
+        /// <summary>
+        /// The layout must match the native structure. Field order and the fixed lengths of 260 and
+        /// 80 characters are part of the marshaling contract, so reordering fields or changing a
+        /// length corrupts the result.
+        /// </summary>
+        private struct ShFileInfo
+        {
+            public IntPtr IconHandle;
+            public int IconIndex;
+            public int Attributes;
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+            public string DisplayName;
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 80)]
+            public string TypeName;
+        }
+
+        [DllImport("user32.dll", EntryPoint = "DestroyIcon")]
+        private static extern int DestroyIcon(IntPtr icon);
+
+        [DllImport("kernel32", EntryPoint = "FormatMessage")]
+        private static extern int FormatMessage(int flags, IntPtr source, int msgid, int langid, string buf, uint size, int args);
+
+        [DllImport("kernel32", EntryPoint = "GetLastError")]
+        private static extern int GetLastError();
+
+        [DllImport("shell32", EntryPoint = "SHGetFileInfo")]
+        private static extern int SHGetFileInfo(string fileName, int fileAttributes, ref ShellFileIcon.ShFileInfo fileInfo, uint fileInfoLength, uint flags);
+    }
+}
