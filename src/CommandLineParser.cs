@@ -40,22 +40,22 @@ namespace App {
         public CommandLineParser(string[] args=null, string[] prefixes=null) {
             options=new OptionList();
             Errors=new List<Exception>();
-            HasParams=ResourceIdLookup.GetValue(1872) != 0;
+            HasParams=ResourceIdLookup.GetInt32(1872) != 0;
             string[] e;
             arguments= (e=args)!=null ?e:Environment.GetCommandLineArgs();
             string[] f=prefixes;
             if(f==null){
-                f=new string[ResourceIdLookup.GetValue(1876)];
-                f[ResourceIdLookup.GetValue(1880)]=ResourceStringTable.GetString(4637);
-                f[ResourceIdLookup.GetValue(1884)]=ResourceStringTable.GetString(4640);
-                f[ResourceIdLookup.GetValue(1888)]=ResourceStringTable.GetString(4643);
+                f=new string[ResourceIdLookup.GetInt32(1876)];
+                f[ResourceIdLookup.GetInt32(1880)]=ResourceStringTable.GetString(4637);
+                f[ResourceIdLookup.GetInt32(1884)]=ResourceStringTable.GetString(4640);
+                f[ResourceIdLookup.GetInt32(1888)]=ResourceStringTable.GetString(4643);
             }
             optionPrefixes=f;
             optionsType=typeof(T);
             // A member is bound only when the count of OptionAttribute instances on it equals the
             // looked-up value; members with any other count are ignored.
-            options.AddRange(optionsType.GetProperties((BindingFlags)ResourceIdLookup.GetValue(1892)).Select((PropertyInfo c) => new Pair<PropertyInfo, object[]>(c,c.GetCustomAttributes(typeof(OptionAttribute),ResourceIdLookup.GetValue(2296) != 0))).Where((Pair<PropertyInfo, object[]> c) => c.Second.Length==ResourceIdLookup.GetValue(2300)).Select((Pair<PropertyInfo, object[]> c) => new OptionBinding(){Property=c.First,Option=(OptionAttribute)c.Second.First<object>()}));
-            options.AddRange(optionsType.GetFields((BindingFlags)ResourceIdLookup.GetValue(1896)).Select((FieldInfo c) => new Pair<FieldInfo, object[]>(c,c.GetCustomAttributes(typeof(OptionAttribute),ResourceIdLookup.GetValue(2304) != 0))).Where((Pair<FieldInfo, object[]> c) => c.Second.Length==ResourceIdLookup.GetValue(2308)).Select((Pair<FieldInfo, object[]> c) => new OptionBinding(){Field=c.First,Option=(OptionAttribute)c.Second.First<object>()}));
+            options.AddRange(optionsType.GetProperties((BindingFlags)ResourceIdLookup.GetInt32(1892)).Select((PropertyInfo c) => new Pair<PropertyInfo, object[]>(c,c.GetCustomAttributes(typeof(OptionAttribute),ResourceIdLookup.GetInt32(2296) != 0))).Where((Pair<PropertyInfo, object[]> c) => c.Second.Length==ResourceIdLookup.GetInt32(2300)).Select((Pair<PropertyInfo, object[]> c) => new OptionBinding(){Property=c.First,Option=(OptionAttribute)c.Second.First<object>()}));
+            options.AddRange(optionsType.GetFields((BindingFlags)ResourceIdLookup.GetInt32(1896)).Select((FieldInfo c) => new Pair<FieldInfo, object[]>(c,c.GetCustomAttributes(typeof(OptionAttribute),ResourceIdLookup.GetInt32(2304) != 0))).Where((Pair<FieldInfo, object[]> c) => c.Second.Length==ResourceIdLookup.GetInt32(2308)).Select((Pair<FieldInfo, object[]> c) => new OptionBinding(){Field=c.First,Option=(OptionAttribute)c.Second.First<object>()}));
         }
 
 
@@ -87,15 +87,15 @@ namespace App {
             options.ForEach(delegate(OptionBinding c) {
                 c.ApplyDefault(result);
             });
-            int e=ResourceIdLookup.GetValue(1792);
+            int e=ResourceIdLookup.GetInt32(1792);
             while(e<arguments.Length){
-                HasParams=ResourceIdLookup.GetValue(1796) != 0;
+                HasParams=ResourceIdLookup.GetInt32(1796) != 0;
                 string f=arguments[e];
                 string g=GetOptionName(f);
                 // Arguments without a known prefix are skipped here, so a stray value does not
                 // stop parsing.
                 if(string.IsNullOrEmpty(g)){
-                    e+=ResourceIdLookup.GetValue(1800);
+                    e+=ResourceIdLookup.GetInt32(1800);
                     continue;
                 }
                 OptionBinding h=options[g];
@@ -103,15 +103,15 @@ namespace App {
                     if(reportErrors){
                         Errors.Add(SingletonHolder77.Invoke(g));
                     }
-                    e+=ResourceIdLookup.GetValue(1804);
+                    e+=ResourceIdLookup.GetInt32(1804);
                     continue;
                 }
                 if (h.Option.IsSwitch) {
-                    h.AssignValue(result,ResourceIdLookup.GetValue(1808) != 0);
+                    h.AssignValue(result,ResourceIdLookup.GetInt32(1808) != 0);
                 }else{
                     // A valued option takes the next argument as its value; when the option is the
                     // last argument there is no value and the member keeps its default.
-                    e+=ResourceIdLookup.GetValue(1812);
+                    e+=ResourceIdLookup.GetInt32(1812);
                     if(e>=arguments.Length){
                         continue;
                     }
@@ -135,15 +135,15 @@ namespace App {
                         }
                     }
                 }
-                e+=ResourceIdLookup.GetValue(1816);
+                e+=ResourceIdLookup.GetInt32(1816);
             }
             // Mandatory options are checked after the whole argument list is read, so their
             // position does not matter; each unmet one adds a MissingArgumentException.
             Errors.AddRange(options.Where(delegate(OptionBinding c) {
                 if(c.Option.IsMandatory){
-                    return (c.IsSpecified ?1 :0)==ResourceIdLookup.GetValue(2312);
+                    return (c.IsSpecified ?1 :0)==ResourceIdLookup.GetInt32(2312);
                 }
-                return ResourceIdLookup.GetValue(2316) != 0;
+                return ResourceIdLookup.GetInt32(2316) != 0;
             }).Select(delegate(OptionBinding c) {
                 return new MissingArgumentException(c.MemberName);
             }));
@@ -177,13 +177,13 @@ namespace App {
                         string m;
                         m=(h.HasMaximum? h.Maximum.ToString(): "");
                         string[] an;
-                        an=new string[ResourceIdLookup.GetValue(1820)];
-                        an[ResourceIdLookup.GetValue(1824)]=k;
-                        an[ResourceIdLookup.GetValue(1828)]=ResourceStringTable.GetString(4603);
-                        an[ResourceIdLookup.GetValue(1832)]=l;
-                        an[ResourceIdLookup.GetValue(1836)]=ResourceStringTable.GetString(4606);
-                        an[ResourceIdLookup.GetValue(1840)]=m;
-                        an[ResourceIdLookup.GetValue(1844)]=ResourceStringTable.GetString(4609);
+                        an=new string[ResourceIdLookup.GetInt32(1820)];
+                        an[ResourceIdLookup.GetInt32(1824)]=k;
+                        an[ResourceIdLookup.GetInt32(1828)]=ResourceStringTable.GetString(4603);
+                        an[ResourceIdLookup.GetInt32(1832)]=l;
+                        an[ResourceIdLookup.GetInt32(1836)]=ResourceStringTable.GetString(4606);
+                        an[ResourceIdLookup.GetInt32(1840)]=m;
+                        an[ResourceIdLookup.GetInt32(1844)]=ResourceStringTable.GetString(4609);
                         k=string.Concat(an);
                     }
                     if (!i.IsMandatory) {
@@ -200,14 +200,14 @@ namespace App {
                 e.AppendLine(ResourceStringTable.GetString(4612));
                 foreach(OptionBinding p in f){
                     OptionAttribute q=p.Option;
-                    string[] bl=new string[ResourceIdLookup.GetValue(1848)];
-                    bl[ResourceIdLookup.GetValue(1852)]=ResourceStringTable.GetString(4627);
-                    bl[ResourceIdLookup.GetValue(1856)]=d;
-                    bl[ResourceIdLookup.GetValue(1860)]=q.Name;
-                    bl[ResourceIdLookup.GetValue(1864)]=ResourceStringTable.GetString(4632);
+                    string[] bl=new string[ResourceIdLookup.GetInt32(1848)];
+                    bl[ResourceIdLookup.GetInt32(1852)]=ResourceStringTable.GetString(4627);
+                    bl[ResourceIdLookup.GetInt32(1856)]=d;
+                    bl[ResourceIdLookup.GetInt32(1860)]=q.Name;
+                    bl[ResourceIdLookup.GetInt32(1864)]=ResourceStringTable.GetString(4632);
                     // The description falls back to the help string, then to text built from the
                     // member name, so every option gets a line.
-                    bl[ResourceIdLookup.GetValue(1868)]=q.HelpDescription ?? q.HelpString ?? SingletonHolder86.Invoke(p.MemberName);
+                    bl[ResourceIdLookup.GetInt32(1868)]=q.HelpDescription ?? q.HelpString ?? SingletonHolder86.Invoke(p.MemberName);
                     e.AppendLine(string.Concat(bl));
                 }
             }

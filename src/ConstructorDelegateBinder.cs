@@ -16,7 +16,7 @@ namespace App
 
         static ConstructorDelegateBinder()
         {
-            if (Type.GetTypeFromHandle(c70cede78cf5b5e9fe4f60b93906bfbb3.cd7867d65f900f5ca4af03e27e0110e59()) != null)
+            if (Type.GetTypeFromHandle(ObjectTypeHandleProvider.GetTypeHandle()) != null)
                 moduleHandle = Assembly.GetExecutingAssembly().GetModules()[0].ModuleHandle;
         }
 
@@ -52,7 +52,7 @@ namespace App
                 throw;
             }
             FieldInfo[] fields = holderType.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.GetField);
-            for (int fieldIndex = 0; fieldIndex < (int)cc3c1810b22a7de2c77ba288058d0aba7.cabab28c95c009383e060ed7e3430d8a3(fields); fieldIndex++)
+            for (int fieldIndex = 0; fieldIndex < (int)ArrayLengthReader.GetLength(fields); fieldIndex++)
             {
                 FieldInfo field = fields[fieldIndex];
                 // A field that cannot be bound is left unchanged without notice, and the remaining
@@ -60,7 +60,7 @@ namespace App
                 try
                 {
                     ParameterInfo[] parameters = constructor.GetParameters();
-                    int count = (int)ca30084a04f3f1171d7f1a4082c3a707c.cabab28c95c009383e060ed7e3430d8a3(parameters);
+                    int count = (int)ArrayLengthReader.GetLength(parameters);
                     Type[] parameterTypes = c7f701a581e49911acdd0e076f1efdbc0.cfdb84d69b123740c67aa46041196bdc7(count);
                     for (int index = 0; index < count; index++)
                     {

@@ -49,7 +49,7 @@ namespace App
             // The handlers are wired up only after InitializeComponent, because they touch
             // controls that must exist first.
             this.sessionMonitor.StatusChanged += new StatusMessageHandler(this.SessionMonitor_StatusChanged);
-            this.serverComboBox.Items.AddRange(this.sessionMonitor.Mirrors.ToItems());
+            this.serverComboBox.Items.AddRange(this.sessionMonitor.Mirrors.GetServers());
             this.userTextBox.Text = this.sessionMonitor.Client.UserName;
             // Setting SelectedIndex raises SelectedIndexChanged, which re-evaluates the Login
             // button.
@@ -102,8 +102,8 @@ namespace App
             MirrorEntry mirror = this.serverComboBox.SelectedItem as MirrorEntry;
             if (mirror != null)
             {
-                this.sessionMonitor.Client.ServerName = mirror.Name;
-                this.sessionMonitor.Mirrors.SetCurrent(mirror.Name);
+                this.sessionMonitor.Client.ServerName = mirror.Short;
+                this.sessionMonitor.Mirrors.SetCurrent(mirror.Short);
             }
             else
             {

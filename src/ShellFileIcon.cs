@@ -18,7 +18,7 @@ namespace App
 
         public ShellFileIcon()
         {
-            this.flags = (ShellFileIcon.ShellIconFlags)ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(2200);
+            this.flags = (ShellFileIcon.ShellIconFlags)ResourceIdLookup.GetInt32(2200);
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace App
         /// </summary>
         public void LoadIconInfo()
         {
-            this.icon = Holder57.AppIcon;
+            this.icon = Properties.Resources.AppIcon;
             this.typeName = "";
             this.displayName = "";
             ShellFileIcon.ShFileInfo info;
@@ -85,7 +85,7 @@ namespace App
             uint size = (uint)Holder11.c8bb485a242216ec0346dbc2ba0822cf1(Holder79.c8bb485a242216ec0346dbc2ba0822cf1((object)info));
             // A zero return means the lookup failed. Only then is the system error read, logged
             // and formatted.
-            if (ShellFileIcon.SHGetFileInfo(this.fileName, ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(2172), ref info, size, (uint)this.flags) != 0)
+            if (ShellFileIcon.SHGetFileInfo(this.fileName, ResourceIdLookup.GetInt32(2172), ref info, size, (uint)this.flags) != 0)
             {
                 if (SingletonHolder109.c8bb485a242216ec0346dbc2ba0822cf1(info.IconHandle, IntPtr.Zero))
                     this.icon = SingletonHolder122.c8bb485a242216ec0346dbc2ba0822cf1(info.IconHandle);
@@ -94,10 +94,10 @@ namespace App
                 return;
             }
             int error = ShellFileIcon.GetLastError();
-            c9b05483fe310c7b9e7f495eac3479331.c8bb485a242216ec0346dbc2ba0822cf1(ResourceStringTable.c04f9cc99557f12f541fea39875883c32(4922), (object)error);
-            string buffer = SingletonHolder76.c8bb485a242216ec0346dbc2ba0822cf1((char)ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(2176), ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(2180));
-            int length = ShellFileIcon.FormatMessage(ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(2184), IntPtr.Zero, error, ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(2188), buffer, (uint)ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(2192), ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(2196));
-            Holder84.c8bb485a242216ec0346dbc2ba0822cf1(ResourceStringTable.c04f9cc99557f12f541fea39875883c32(4941), (object)length, buffer);
+            c9b05483fe310c7b9e7f495eac3479331.c8bb485a242216ec0346dbc2ba0822cf1(ResourceStringTable.GetString(4922), (object)error);
+            string buffer = SingletonHolder76.c8bb485a242216ec0346dbc2ba0822cf1((char)ResourceIdLookup.GetInt32(2176), ResourceIdLookup.GetInt32(2180));
+            int length = ShellFileIcon.FormatMessage(ResourceIdLookup.GetInt32(2184), IntPtr.Zero, error, ResourceIdLookup.GetInt32(2188), buffer, (uint)ResourceIdLookup.GetInt32(2192), ResourceIdLookup.GetInt32(2196));
+            Holder84.c8bb485a242216ec0346dbc2ba0822cf1(ResourceStringTable.GetString(4941), (object)length, buffer);
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace App
                 return firstValue;
             }
         }
-        public TAttr attr
+        public TAttr Second
         {
             get
             {
@@ -57,12 +57,12 @@ namespace App
 
             // Reached when other is null or the first values differ; the result comes from the
             // lookup table, not from a literal.
-            return ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(0)!=0;
+            return ResourceIdLookup.GetInt32(0)!=0;
             }
             else
             {
                 // Result for an instance compared with itself, also read from the lookup table.
-                return ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(4)!=0;
+                return ResourceIdLookup.GetInt32(4)!=0;
             }
         }
         [DebuggerHidden]
@@ -72,17 +72,17 @@ namespace App
             // lookup table. Equal pairs give equal hashes because both fields go through the same
             // default comparers that Equals uses. The products can overflow; by default C#
             // arithmetic is unchecked, so they wrap rather than throw.
-            return (ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(8)*ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(12)+EqualityComparer<TFirst>.Default.GetHashCode(firstValue))*ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(16)+EqualityComparer<TAttr>.Default.GetHashCode(attrValue);
+            return (ResourceIdLookup.GetInt32(8)*ResourceIdLookup.GetInt32(12)+EqualityComparer<TFirst>.Default.GetHashCode(firstValue))*ResourceIdLookup.GetInt32(16)+EqualityComparer<TAttr>.Default.GetHashCode(attrValue);
         }
         [DebuggerHidden]
         public override string ToString()
         {
-            string format = ResourceStringTable.c04f9cc99557f12f541fea39875883c32(1);
+            string format = ResourceStringTable.GetString(1);
             // Argument array for the format string; its length and the slots below come from the
             // lookup table and must match the placeholders in the format at index 1.
-            object[] args = ObjectArrayFactory.CreateObjectArray(ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(20));
+            object[] args = ObjectArrayFactory.CreateObjectArray(ResourceIdLookup.GetInt32(20));
             object[] firstArgs = args;
-            int firstIndex = ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(24);
+            int firstIndex = ResourceIdLookup.GetInt32(24);
             TFirst first = firstValue;
             string firstText;
             // A null first value goes into the array as null rather than calling ToString on it.
@@ -97,7 +97,7 @@ namespace App
 
             firstArgs[firstIndex] = firstText;
             object[] attrArgs = args;
-            int attrIndex = ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(28);
+            int attrIndex = ResourceIdLookup.GetInt32(28);
             TAttr attribute = attrValue;
             // The second value gets the same null handling as the first.
             attrArgs[attrIndex] = attribute!=null?attribute.ToString():null;
@@ -171,7 +171,7 @@ namespace App
         public override string ToString()
         {
             // Display text is produced by a helper that receives the whole entry.
-            return Holder04.c8bb485a242216ec0346dbc2ba0822cf1(this);
+            return Holder04.cb3be13e3df1e58887afa0ad62085c832(this);
         }
     }
 }
@@ -196,19 +196,19 @@ namespace App
             // The first two entries share the short code and host strings (indices 52 and 80) and
             // differ only in description and flags. A lookup by short code alone will therefore
             // not tell them apart.
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.c04f9cc99557f12f541fea39875883c32(52), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(59), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(80), ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(32)!=0, ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(36)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.c04f9cc99557f12f541fea39875883c32(52), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(109), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(80), ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(40)!=0, ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(44)!=0));
+            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(52), ResourceStringTable.GetString(59), ResourceStringTable.GetString(80), ResourceIdLookup.GetInt32(32)!=0, ResourceIdLookup.GetInt32(36)!=0));
+            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(52), ResourceStringTable.GetString(109), ResourceStringTable.GetString(80), ResourceIdLookup.GetInt32(40)!=0, ResourceIdLookup.GetInt32(44)!=0));
             // This entry reuses the host string at index 80 with a new short code.
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.c04f9cc99557f12f541fea39875883c32(124), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(131), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(80), ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(48)!=0, ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(52)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.c04f9cc99557f12f541fea39875883c32(148), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(159), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(192), ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(56)!=0, ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(60)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.c04f9cc99557f12f541fea39875883c32(221), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(244), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(313), ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(64)!=0, ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(68)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.c04f9cc99557f12f541fea39875883c32(342), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(357), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(428), ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(72)!=0, ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(76)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.c04f9cc99557f12f541fea39875883c32(457), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(474), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(517), ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(80)!=0, ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(84)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.c04f9cc99557f12f541fea39875883c32(546), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(567), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(646), ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(88)!=0, ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(92)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.c04f9cc99557f12f541fea39875883c32(675), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(692), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(822), ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(96)!=0, ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(100)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.c04f9cc99557f12f541fea39875883c32(851), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(866), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(951), ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(104)!=0, ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(108)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.c04f9cc99557f12f541fea39875883c32(980), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(997), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(1052), ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(112)!=0, ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(116)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.c04f9cc99557f12f541fea39875883c32(1081), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(1098), ResourceStringTable.c04f9cc99557f12f541fea39875883c32(1179), ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(120)!=0, ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(124)!=0));
+            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(124), ResourceStringTable.GetString(131), ResourceStringTable.GetString(80), ResourceIdLookup.GetInt32(48)!=0, ResourceIdLookup.GetInt32(52)!=0));
+            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(148), ResourceStringTable.GetString(159), ResourceStringTable.GetString(192), ResourceIdLookup.GetInt32(56)!=0, ResourceIdLookup.GetInt32(60)!=0));
+            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(221), ResourceStringTable.GetString(244), ResourceStringTable.GetString(313), ResourceIdLookup.GetInt32(64)!=0, ResourceIdLookup.GetInt32(68)!=0));
+            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(342), ResourceStringTable.GetString(357), ResourceStringTable.GetString(428), ResourceIdLookup.GetInt32(72)!=0, ResourceIdLookup.GetInt32(76)!=0));
+            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(457), ResourceStringTable.GetString(474), ResourceStringTable.GetString(517), ResourceIdLookup.GetInt32(80)!=0, ResourceIdLookup.GetInt32(84)!=0));
+            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(546), ResourceStringTable.GetString(567), ResourceStringTable.GetString(646), ResourceIdLookup.GetInt32(88)!=0, ResourceIdLookup.GetInt32(92)!=0));
+            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(675), ResourceStringTable.GetString(692), ResourceStringTable.GetString(822), ResourceIdLookup.GetInt32(96)!=0, ResourceIdLookup.GetInt32(100)!=0));
+            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(851), ResourceStringTable.GetString(866), ResourceStringTable.GetString(951), ResourceIdLookup.GetInt32(104)!=0, ResourceIdLookup.GetInt32(108)!=0));
+            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(980), ResourceStringTable.GetString(997), ResourceStringTable.GetString(1052), ResourceIdLookup.GetInt32(112)!=0, ResourceIdLookup.GetInt32(116)!=0));
+            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(1081), ResourceStringTable.GetString(1098), ResourceStringTable.GetString(1179), ResourceIdLookup.GetInt32(120)!=0, ResourceIdLookup.GetInt32(124)!=0));
             // Runs after the list is complete, passing this instance and a static member; anything
             // it does with the servers sees all twelve entries.
             SingletonHolder30.c8bb485a242216ec0346dbc2ba0822cf1(this, cbd3bc5208ea3aa5beaa7e7de00bde6cf.cf1ca2f4ed590b88c306a4aadfae8441a);
@@ -227,6 +227,30 @@ namespace App
             {
                 selected = value;
             }
+        }
+        /// <summary>
+        /// The server name that means no fixed server: the portal of MirrorEntry's defaults.
+        /// </summary>
+        public const string Automatic = "";
+        /// <summary>
+        /// Position of Selected in the list, -1 when nothing is selected.
+        /// </summary>
+        public int CurrentIndex
+        {
+            get
+            {
+                return servers.IndexOf(selected);
+            }
+        }
+        /// <summary>
+        /// Selects the first entry whose short code, description or host is the given name, or
+        /// nothing when none is.
+        /// </summary>
+        public void SetCurrent(string name)
+        {
+            MirrorFilter filter = new MirrorFilter();
+            filter.term = name;
+            Selected = servers.Find(filter.Matches);
         }
         /// <summary>
         /// Returns the result of a helper applied to the internal list rather than the list field
@@ -262,7 +286,7 @@ namespace App
                 }
 
                 // Result when either of the first two tests matches, read from the lookup table.
-                return ResourceIdLookup.c296138b41b57453f5a8d051f0345c604(2284)!=0;
+                return ResourceIdLookup.GetInt32(2284)!=0;
             }
 
         }

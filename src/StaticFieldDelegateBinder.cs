@@ -18,7 +18,7 @@ namespace App
         {
             // moduleHandle is set only when this check passes. Otherwise it stays the empty handle
             // and every token lookup below depends on it.
-            if (Type.GetTypeFromHandle(c70cede78cf5b5e9fe4f60b93906bfbb3.cd7867d65f900f5ca4af03e27e0110e59()) != null)
+            if (Type.GetTypeFromHandle(ObjectTypeHandleProvider.GetTypeHandle()) != null)
                 moduleHandle = Assembly.GetExecutingAssembly().GetModules()[0].ModuleHandle;
         }
 
@@ -56,7 +56,7 @@ namespace App
             }
             FieldInfo[] fields = holderType.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.GetField);
             int fieldIndex = 0;
-            while (fieldIndex < (int)cc3c1810b22a7de2c77ba288058d0aba7.cabab28c95c009383e060ed7e3430d8a3(fields))
+            while (fieldIndex < (int)ArrayLengthReader.GetLength(fields))
             {
                 FieldInfo field = fields[fieldIndex];
                 // A field that cannot be bound is left unchanged without notice, and the remaining
@@ -74,7 +74,7 @@ namespace App
                         // extra first argument. For example, 2 parameters give count 3 and
                         // arguments 0 to 2.
                         ParameterInfo[] parameters = method.GetParameters();
-                        int count = (int)ca30084a04f3f1171d7f1a4082c3a707c.cabab28c95c009383e060ed7e3430d8a3(parameters) + 1;
+                        int count = (int)ArrayLengthReader.GetLength(parameters) + 1;
                         Type[] parameterTypes = c7f701a581e49911acdd0e076f1efdbc0.cfdb84d69b123740c67aa46041196bdc7(count);
                         // A value type is passed by reference, so the call acts on the caller's
                         // value rather than a copy.

@@ -37,6 +37,10 @@ namespace CaptiveLogin.Classes {
 
     [Serializable]
     public class OutOfRangeArgumentException : Exception {
+
+        public OutOfRangeArgumentException(string p, object value, double min, double max) :
+            base($"Argument '{p}' out of range: {value} is not within [{min}, {max}].") {
+        }
         protected OutOfRangeArgumentException(SerializationInfo info, StreamingContext context) : base(info, context) {
         }
     }
