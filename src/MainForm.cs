@@ -102,8 +102,8 @@ namespace App
             MirrorEntry mirror = this.serverComboBox.SelectedItem as MirrorEntry;
             if (mirror != null)
             {
-                this.sessionMonitor.Client.ServerName = mirror.Short;
-                this.sessionMonitor.Mirrors.SetCurrent(mirror.Short);
+                this.sessionMonitor.Client.ServerName = mirror.Descr;
+                this.sessionMonitor.Mirrors.SetCurrent(mirror.Descr);
             }
             else
             {

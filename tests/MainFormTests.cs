@@ -77,9 +77,10 @@ namespace App.Tests
 			using (MainForm form = Open())
 			{
 				FillIn(form, Password);
+				Get<ComboBox>(form, "serverComboBox").SelectedIndex = 1;
 				Get<Button>(form, "loginButton").PerformClick();
 				Assert.Equal(SessionState.Connected, State(form));
-				Assert.Contains(new MirrorList().GetServers()[2].Descr, Log(form)[0]);
+				Assert.Contains(new MirrorList().GetServers()[1].Descr, Log(form)[0]);
 				Assert.False(Get<Button>(form, "loginButton").Enabled);
 				Assert.True(Get<Button>(form, "logoffButton").Enabled);
 				LogOff(form);
@@ -87,7 +88,7 @@ namespace App.Tests
 			using (MainForm form = Open())
 			{
 				Assert.Equal(User, Get<TextBox>(form, "userTextBox").Text);
-				Assert.Equal(2, Get<ComboBox>(form, "serverComboBox").SelectedIndex);
+				Assert.Equal(1, Get<ComboBox>(form, "serverComboBox").SelectedIndex);
 			}
 		}
 
