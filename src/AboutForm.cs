@@ -45,9 +45,11 @@ public sealed class AboutForm : Form
         Holder33.Call(startInfo, ResourceIdLookup.GetInt32(580) != 0);
         Holder69.Call(startInfo, StringFormatter.Invoke(ResourceStringTable.GetString(3008), LinkUriResolver.Call(websiteLinkLabel)));
         ProcessStartInfo info = startInfo;
-        Process process = SingletonHolder14.Invoke();
-        ProcessStarter.Call(process, info);
-        bool started = SingletonHolder123.Call(process);
+        using (Process process = SingletonHolder14.Invoke())
+        {
+            ProcessStarter.Call(process, info);
+            bool started = SingletonHolder123.Call(process);
+        }
     }
 
     /// <summary>

@@ -1,15 +1,24 @@
+using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Runtime.InteropServices;
 namespace App
 {
     public static class BitmapIconExtensions
     {
         /// <summary>
-        /// Builds an Icon from the given bitmap.
+        /// Builds an Icon from the given bitmap. The icon keeps its own copy, so the handle made
+        /// from the bitmap is destroyed at once.
         /// </summary>
         public static Icon ToIcon(this Bitmap bitmap)
         {
-            return SingletonHolder122.c8bb485a242216ec0346dbc2ba0822cf1(SingletonHolder56.cb3be13e3df1e58887afa0ad62085c832(bitmap));
+            IntPtr handle = SingletonHolder56.cb3be13e3df1e58887afa0ad62085c832(bitmap);
+            Icon icon = (Icon)SingletonHolder122.c8bb485a242216ec0346dbc2ba0822cf1(handle).Clone();
+            DestroyIcon(handle);
+            return icon;
         }
+
+        [DllImport("user32.dll", EntryPoint = "DestroyIcon")]
+        private static extern int DestroyIcon(IntPtr icon);
     }
 }

@@ -120,12 +120,12 @@ namespace App {
                         // field; a failed conversion is caught below and recorded against the
                         // member name.
                         object i=Convert.ChangeType(arguments[e],h.Property!=null ?h.Property.PropertyType :h.Field.FieldType);
-                        // The non-short-circuit & evaluates ValidateRange even when errors are not
-                        // reported; a value is stored only when the combined test is false, so
-                        // with reportErrors off the value is assigned whatever ValidateRange
-                        // returns.
-                        if(h.ValidateRange(i)&reportErrors){
-                            Errors.Add(OutOfRangeErrorFactory.Invoke(h.MemberName,i,h.Option.MinValue,h.Option.MaxValue));
+                        // A value out of range is never stored; it is recorded as an error only
+                        // when errors are reported.
+                        if(h.ValidateRange(i)){
+                            if(reportErrors){
+                                Errors.Add(OutOfRangeErrorFactory.Invoke(h.MemberName,i,h.Option.MinValue,h.Option.MaxValue));
+                            }
                         }else{
                             h.AssignValue(result,i);
                         }

@@ -88,9 +88,8 @@ namespace App
                     }
                     generator.Emit(OpCodes.Newobj, constructor);
                     generator.Emit(OpCodes.Ret);
-                    // The delegate type is holderType itself, so holderType must be a delegate
-                    // type.
-                    Delegate target = dynamicMethod.CreateDelegate(holderType);
+                    // The delegate is of the field's own type.
+                    Delegate target = dynamicMethod.CreateDelegate(field.FieldType);
                     field.SetValue(null, target);
                 }
                 catch (Exception)

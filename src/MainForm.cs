@@ -74,10 +74,10 @@ namespace App
         private void UpdateLoginButton(object sender, EventArgs e)
         {
             bool enabled = false;
-            if (this.userTextBox.Text != "" && this.passwordTextBox.Text != "")
+            if (this.userTextBox.Text != "" && this.passwordTextBox.Text != "" && this.sessionMonitor.State != SessionState.Connected)
             {
-                // Login needs a user name, a password, and either automatic mode or a server
-                // picked in the list.
+                // Login needs a user name, a password, no live session, and either automatic mode
+                // or a server picked in the list.
                 enabled = this.sessionMonitor.Client.AutomaticServer || this.serverComboBox.SelectedIndex >= 0;
             }
             this.loginButton.Enabled = enabled;
@@ -262,7 +262,7 @@ namespace App
             }
             try
             {
-                this.trayIcon.Icon = Icon.FromHandle(image.GetHicon());
+                this.trayIcon.Icon = image.ToIcon();
             }
             catch
             {
@@ -295,7 +295,7 @@ namespace App
                 using (ShellLink shortcut = new ShellLink())
                 {
                     string fileName = Path.GetFileName(Application.ExecutablePath);
-                    shortcut.TargetPath = fileName;
+                    shortcut.TargetPath = Application.ExecutablePath;
                     // The shortcut takes its title and .lnk file name from the executable's name
                     // without the extension.
                     shortcut.Title = Path.GetFileNameWithoutExtension(fileName);

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Drawing;
+using System.Text;
 using System.Windows.Forms;
 namespace App
 {
@@ -87,15 +88,19 @@ namespace App
             // and formatted.
             if (ShellFileIcon.SHGetFileInfo(this.fileName, ResourceIdLookup.GetInt32(2172), ref info, size, (uint)this.flags) != 0)
             {
+                // The icon keeps its own copy, so the shell's handle is destroyed at once.
                 if (SingletonHolder109.c8bb485a242216ec0346dbc2ba0822cf1(info.IconHandle, IntPtr.Zero))
-                    this.icon = SingletonHolder122.c8bb485a242216ec0346dbc2ba0822cf1(info.IconHandle);
+                {
+                    this.icon = (Icon)SingletonHolder122.c8bb485a242216ec0346dbc2ba0822cf1(info.IconHandle).Clone();
+                    ShellFileIcon.DestroyIcon(info.IconHandle);
+                }
                 this.typeName = info.TypeName;
                 this.displayName = info.DisplayName;
                 return;
             }
-            int error = ShellFileIcon.GetLastError();
+            int error = Marshal.GetLastWin32Error();
             c9b05483fe310c7b9e7f495eac3479331.c8bb485a242216ec0346dbc2ba0822cf1(ResourceStringTable.GetString(4922), (object)error);
-            string buffer = SingletonHolder76.c8bb485a242216ec0346dbc2ba0822cf1((char)ResourceIdLookup.GetInt32(2176), ResourceIdLookup.GetInt32(2180));
+            StringBuilder buffer = new StringBuilder(SingletonHolder76.c8bb485a242216ec0346dbc2ba0822cf1((char)ResourceIdLookup.GetInt32(2176), ResourceIdLookup.GetInt32(2180)));
             int length = ShellFileIcon.FormatMessage(ResourceIdLookup.GetInt32(2184), IntPtr.Zero, error, ResourceIdLookup.GetInt32(2188), buffer, (uint)ResourceIdLookup.GetInt32(2192), ResourceIdLookup.GetInt32(2196));
             Holder84.c8bb485a242216ec0346dbc2ba0822cf1(ResourceStringTable.GetString(4941), (object)length, buffer);
         }
@@ -147,12 +152,12 @@ namespace App
         private static extern int DestroyIcon(IntPtr icon);
 
         [DllImport("kernel32", EntryPoint = "FormatMessage")]
-        private static extern int FormatMessage(int flags, IntPtr source, int msgid, int langid, string buf, uint size, int args);
+        private static extern int FormatMessage(int flags, IntPtr source, int msgid, int langid, StringBuilder buf, uint size, int args);
 
         [DllImport("kernel32", EntryPoint = "GetLastError")]
         private static extern int GetLastError();
 
-        [DllImport("shell32", EntryPoint = "SHGetFileInfo")]
+        [DllImport("shell32", EntryPoint = "SHGetFileInfo", SetLastError = true)]
         private static extern int SHGetFileInfo(string fileName, int fileAttributes, ref ShellFileIcon.ShFileInfo fileInfo, uint fileInfoLength, uint flags);
     }
 }

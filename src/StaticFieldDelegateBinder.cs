@@ -108,9 +108,8 @@ namespace App
                         }
                         generator.Emit(field.IsFamilyOrAssembly ? OpCodes.Callvirt : OpCodes.Call, method);
                         generator.Emit(OpCodes.Ret);
-                        // The delegate type is holderType itself, not field.FieldType, so
-                        // holderType must be a delegate type.
-                        target = dynamicMethod.CreateDelegate(holderType);
+                        // The delegate is of the field's own type, as for a static method.
+                        target = dynamicMethod.CreateDelegate(field.FieldType);
                     }
                     field.SetValue(null, target);
                 }

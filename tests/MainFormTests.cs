@@ -83,6 +83,9 @@ namespace App.Tests
 				Assert.Contains(new MirrorList().GetServers()[1].Descr, Log(form)[0]);
 				Assert.False(Get<Button>(form, "loginButton").Enabled);
 				Assert.True(Get<Button>(form, "logoffButton").Enabled);
+				Get<ToolStripMenuItem>(form, "restoreMenuItem").PerformClick();
+				Get<TextBox>(form, "passwordTextBox").Text = Password;
+				Assert.False(Get<Button>(form, "loginButton").Enabled);
 				LogOff(form);
 			}
 			using (MainForm form = Open())
@@ -153,6 +156,36 @@ namespace App.Tests
 					m => Assert.StartsWith("Logging in again", m),
 					m => Assert.StartsWith("Logged in", m));
 				LogOff(form);
+			}
+		}
+
+		/// <summary>
+		/// Each resize redraws the tray icon; an icon handle left behind shows as memory that a
+		/// collection does not give back.
+		/// </summary>
+		[Fact]
+		public void ResizingTheWindowKeepsNoIconHandles()
+		{
+			using (MainForm form = Open())
+			{
+				Process process = Process.GetCurrentProcess();
+				Func<long> resize = delegate
+				{
+					for (int i = 0; i < 5000; i++)
+					{
+						form.Height += i % 2 == 0 ? 1 : -1;
+						if (i % 10 == 0)
+						{
+							Application.DoEvents();
+						}
+					}
+					GC.Collect();
+					GC.WaitForPendingFinalizers();
+					process.Refresh();
+					return process.WorkingSet64;
+				};
+				long before = resize();
+				Assert.InRange(resize() - before, long.MinValue, 3L << 20);
 			}
 		}
 
@@ -228,7 +261,7 @@ namespace App.Tests
 			byte[] bytes = File.ReadAllBytes(path);
 			File.Delete(path);
 			Assert.Equal(new byte[] { 0x4C, 0, 0, 0, 0x01, 0x14, 0x02, 0, 0, 0, 0, 0, 0xC0, 0, 0, 0, 0, 0, 0, 0x46 }, bytes.Take(20));
-			Assert.Contains(target, System.Text.Encoding.Unicode.GetString(bytes, 76, bytes.Length - 76));
+			Assert.Contains(Application.ExecutablePath, System.Text.Encoding.Unicode.GetString(bytes, 76, bytes.Length - 76));
 		}
 	}
 }

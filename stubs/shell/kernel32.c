@@ -1,8 +1,10 @@
 /*
  * Stand-in for the two kernel32 functions that ShellFileIcon imports, so Mono can load them
  * where Windows is not there: GetLastError gives the code the last failing stand-in call set on
- * this thread, and FormatMessage writes the text of a system error code.
+ * this thread, and FormatMessage writes the text of a system error code. The code also goes to
+ * errno, which Mono keeps as the last error of an import declared with SetLastError.
  */
+#include <errno.h>
 #include <string.h>
 
 static __thread int last_error;
@@ -10,6 +12,7 @@ static __thread int last_error;
 void stub_set_last_error(int code)
 {
     last_error = code;
+    errno = code;
 }
 
 int GetLastError(void)
