@@ -101,7 +101,7 @@ namespace App
             TAttr attribute = attrValue;
             // The second value gets the same null handling as the first.
             attrArgs[attrIndex] = attribute!=null?attribute.ToString():null;
-            return SingletonHolder10.c8bb485a242216ec0346dbc2ba0822cf1(null, format, args);
+            return string.Format(format, args);
         }
     }
 }
@@ -170,8 +170,8 @@ namespace App
         }
         public override string ToString()
         {
-            // Display text is produced by a helper that receives the whole entry.
-            return Holder04.cb3be13e3df1e58887afa0ad62085c832(this);
+            // The list shows each entry by its description.
+            return Descr;
         }
     }
 }
@@ -196,22 +196,22 @@ namespace App
             // The first two entries share the short code and host strings (indices 52 and 80) and
             // differ only in description and flags. A lookup by short code alone will therefore
             // not tell them apart.
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(52), ResourceStringTable.GetString(59), ResourceStringTable.GetString(80), ResourceIdLookup.GetInt32(32)!=0, ResourceIdLookup.GetInt32(36)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(52), ResourceStringTable.GetString(109), ResourceStringTable.GetString(80), ResourceIdLookup.GetInt32(40)!=0, ResourceIdLookup.GetInt32(44)!=0));
+            servers.Add(new MirrorEntry(ResourceStringTable.GetString(52), ResourceStringTable.GetString(59), ResourceStringTable.GetString(80), ResourceIdLookup.GetInt32(32)!=0, ResourceIdLookup.GetInt32(36)!=0));
+            servers.Add(new MirrorEntry(ResourceStringTable.GetString(52), ResourceStringTable.GetString(109), ResourceStringTable.GetString(80), ResourceIdLookup.GetInt32(40)!=0, ResourceIdLookup.GetInt32(44)!=0));
             // This entry reuses the host string at index 80 with a new short code.
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(124), ResourceStringTable.GetString(131), ResourceStringTable.GetString(80), ResourceIdLookup.GetInt32(48)!=0, ResourceIdLookup.GetInt32(52)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(148), ResourceStringTable.GetString(159), ResourceStringTable.GetString(192), ResourceIdLookup.GetInt32(56)!=0, ResourceIdLookup.GetInt32(60)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(221), ResourceStringTable.GetString(244), ResourceStringTable.GetString(313), ResourceIdLookup.GetInt32(64)!=0, ResourceIdLookup.GetInt32(68)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(342), ResourceStringTable.GetString(357), ResourceStringTable.GetString(428), ResourceIdLookup.GetInt32(72)!=0, ResourceIdLookup.GetInt32(76)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(457), ResourceStringTable.GetString(474), ResourceStringTable.GetString(517), ResourceIdLookup.GetInt32(80)!=0, ResourceIdLookup.GetInt32(84)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(546), ResourceStringTable.GetString(567), ResourceStringTable.GetString(646), ResourceIdLookup.GetInt32(88)!=0, ResourceIdLookup.GetInt32(92)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(675), ResourceStringTable.GetString(692), ResourceStringTable.GetString(822), ResourceIdLookup.GetInt32(96)!=0, ResourceIdLookup.GetInt32(100)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(851), ResourceStringTable.GetString(866), ResourceStringTable.GetString(951), ResourceIdLookup.GetInt32(104)!=0, ResourceIdLookup.GetInt32(108)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(980), ResourceStringTable.GetString(997), ResourceStringTable.GetString(1052), ResourceIdLookup.GetInt32(112)!=0, ResourceIdLookup.GetInt32(116)!=0));
-            c883a3e1b96339e8d7089d482680777f3.cb3be13e3df1e58887afa0ad62085c832(servers, new MirrorEntry(ResourceStringTable.GetString(1081), ResourceStringTable.GetString(1098), ResourceStringTable.GetString(1179), ResourceIdLookup.GetInt32(120)!=0, ResourceIdLookup.GetInt32(124)!=0));
-            // Runs after the list is complete, passing this instance and a static member; anything
-            // it does with the servers sees all twelve entries.
-            SingletonHolder30.c8bb485a242216ec0346dbc2ba0822cf1(this, cbd3bc5208ea3aa5beaa7e7de00bde6cf.cf1ca2f4ed590b88c306a4aadfae8441a);
+            servers.Add(new MirrorEntry(ResourceStringTable.GetString(124), ResourceStringTable.GetString(131), ResourceStringTable.GetString(80), ResourceIdLookup.GetInt32(48)!=0, ResourceIdLookup.GetInt32(52)!=0));
+            servers.Add(new MirrorEntry(ResourceStringTable.GetString(148), ResourceStringTable.GetString(159), ResourceStringTable.GetString(192), ResourceIdLookup.GetInt32(56)!=0, ResourceIdLookup.GetInt32(60)!=0));
+            servers.Add(new MirrorEntry(ResourceStringTable.GetString(221), ResourceStringTable.GetString(244), ResourceStringTable.GetString(313), ResourceIdLookup.GetInt32(64)!=0, ResourceIdLookup.GetInt32(68)!=0));
+            servers.Add(new MirrorEntry(ResourceStringTable.GetString(342), ResourceStringTable.GetString(357), ResourceStringTable.GetString(428), ResourceIdLookup.GetInt32(72)!=0, ResourceIdLookup.GetInt32(76)!=0));
+            servers.Add(new MirrorEntry(ResourceStringTable.GetString(457), ResourceStringTable.GetString(474), ResourceStringTable.GetString(517), ResourceIdLookup.GetInt32(80)!=0, ResourceIdLookup.GetInt32(84)!=0));
+            servers.Add(new MirrorEntry(ResourceStringTable.GetString(546), ResourceStringTable.GetString(567), ResourceStringTable.GetString(646), ResourceIdLookup.GetInt32(88)!=0, ResourceIdLookup.GetInt32(92)!=0));
+            servers.Add(new MirrorEntry(ResourceStringTable.GetString(675), ResourceStringTable.GetString(692), ResourceStringTable.GetString(822), ResourceIdLookup.GetInt32(96)!=0, ResourceIdLookup.GetInt32(100)!=0));
+            servers.Add(new MirrorEntry(ResourceStringTable.GetString(851), ResourceStringTable.GetString(866), ResourceStringTable.GetString(951), ResourceIdLookup.GetInt32(104)!=0, ResourceIdLookup.GetInt32(108)!=0));
+            servers.Add(new MirrorEntry(ResourceStringTable.GetString(980), ResourceStringTable.GetString(997), ResourceStringTable.GetString(1052), ResourceIdLookup.GetInt32(112)!=0, ResourceIdLookup.GetInt32(116)!=0));
+            servers.Add(new MirrorEntry(ResourceStringTable.GetString(1081), ResourceStringTable.GetString(1098), ResourceStringTable.GetString(1179), ResourceIdLookup.GetInt32(120)!=0, ResourceIdLookup.GetInt32(124)!=0));
+            // The server saved at the last run is selected once the list is complete, so the
+            // search sees all twelve entries.
+            SetCurrent(new Client().ServerName);
         }
         /// <summary>
         /// Null until something assigns it; the setter is private, so only this class can change
@@ -253,12 +253,11 @@ namespace App
             Selected = servers.Find(filter.Matches);
         }
         /// <summary>
-        /// Returns the result of a helper applied to the internal list rather than the list field
-        /// itself.
+        /// Returns a copy of the list, so a caller cannot change the list itself.
         /// </summary>
         public MirrorEntry[] GetServers()
         {
-            return Holder29.cb3be13e3df1e58887afa0ad62085c832(servers);
+            return servers.ToArray();
         }
         /// <summary>
         /// Holds a search term for matching entries; the term is a public field set after
@@ -276,11 +275,11 @@ namespace App
             /// </summary>
             internal bool Matches(MirrorEntry entry)
             {
-                if (!SingletonHolder107.c8bb485a242216ec0346dbc2ba0822cf1(c99044247c7eebf3dcfd2f08052a1de1e.cb3be13e3df1e58887afa0ad62085c832(SingletonHolder36.cb3be13e3df1e58887afa0ad62085c832(entry)), term))
+                if (!string.Equals(entry.Short.Trim(), term))
                 {
-                    if (!SingletonHolder107.c8bb485a242216ec0346dbc2ba0822cf1(c99044247c7eebf3dcfd2f08052a1de1e.cb3be13e3df1e58887afa0ad62085c832(Holder04.cb3be13e3df1e58887afa0ad62085c832(entry)), term))
+                    if (!string.Equals(entry.Descr.Trim(), term))
                     {
-                        return SingletonHolder107.c8bb485a242216ec0346dbc2ba0822cf1(c99044247c7eebf3dcfd2f08052a1de1e.cb3be13e3df1e58887afa0ad62085c832(Holder05.cb3be13e3df1e58887afa0ad62085c832(entry)), term);
+                        return string.Equals(entry.Host.Trim(), term);
                     }
 
                 }
