@@ -12,8 +12,8 @@ namespace App
         /// </summary>
         public static Icon ToIcon(this Bitmap bitmap)
         {
-            IntPtr handle = SingletonHolder56.cb3be13e3df1e58887afa0ad62085c832(bitmap);
-            Icon icon = (Icon)SingletonHolder122.c8bb485a242216ec0346dbc2ba0822cf1(handle).Clone();
+            IntPtr handle = bitmap.GetHicon();
+            Icon icon = (Icon)Icon.FromHandle(handle).Clone();
             DestroyIcon(handle);
             return icon;
         }

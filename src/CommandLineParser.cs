@@ -101,7 +101,7 @@ namespace App {
                 OptionBinding h=options[g];
                 if(h==null){
                     if(reportErrors){
-                        Errors.Add(SingletonHolder77.Invoke(g));
+                        Errors.Add(new UnknownArgumentException(g));
                     }
                     e+=ResourceIdLookup.GetInt32(1804);
                     continue;
@@ -124,14 +124,14 @@ namespace App {
                         // when errors are reported.
                         if(h.ValidateRange(i)){
                             if(reportErrors){
-                                Errors.Add(OutOfRangeErrorFactory.Invoke(h.MemberName,i,h.Option.MinValue,h.Option.MaxValue));
+                                Errors.Add(new OutOfRangeArgumentException(h.MemberName, i, h.Option.MinValue, h.Option.MaxValue));
                             }
                         }else{
                             h.AssignValue(result,i);
                         }
                     }catch(Exception j){
                         if(reportErrors){
-                            Errors.Add(SingletonHolder59.Invoke(h.MemberName,j));
+                            Errors.Add(new WrongArgumentException(h.MemberName, j));
                         }
                     }
                 }
@@ -163,7 +163,7 @@ namespace App {
             })){
                 OptionAttribute i=h.Option;
                 string j;
-                j=((i.HelpString !=null ?i.HelpString : SingletonHolder86.Invoke(h.MemberName)));
+                j=((i.HelpString !=null ?i.HelpString : h.MemberName.ToUpper()));
                 string k=string.Concat(d,i.Name);
                 if(i.IsSwitch){
                     k=string.Concat(ResourceStringTable.GetString(4597),k,ResourceStringTable.GetString(4600));
@@ -207,7 +207,7 @@ namespace App {
                     bl[ResourceIdLookup.GetInt32(1864)]=ResourceStringTable.GetString(4632);
                     // The description falls back to the help string, then to text built from the
                     // member name, so every option gets a line.
-                    bl[ResourceIdLookup.GetInt32(1868)]=q.HelpDescription ?? q.HelpString ?? SingletonHolder86.Invoke(p.MemberName);
+                    bl[ResourceIdLookup.GetInt32(1868)]=q.HelpDescription ?? q.HelpString ?? p.MemberName.ToUpper();
                     e.AppendLine(string.Concat(bl));
                 }
             }

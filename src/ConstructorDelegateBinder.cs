@@ -45,7 +45,7 @@ namespace App
                 {
                     resolved = MethodBase.GetMethodFromHandle(moduleHandle.ResolveMethodHandle(methodToken), moduleHandle.ResolveTypeHandle(declaringTypeToken));
                 }
-                constructor = c694cb69d7eac1b2b62eb365ad90bb136.c6cfb1c2f6041edc216b81efccc13ef7a(resolved);
+                constructor = (ConstructorInfo)resolved;
             }
             catch (Exception)
             {
@@ -61,7 +61,7 @@ namespace App
                 {
                     ParameterInfo[] parameters = constructor.GetParameters();
                     int count = (int)ArrayLengthReader.GetLength(parameters);
-                    Type[] parameterTypes = c7f701a581e49911acdd0e076f1efdbc0.cfdb84d69b123740c67aa46041196bdc7(count);
+                    Type[] parameterTypes = new Type[count];
                     for (int index = 0; index < count; index++)
                     {
                         parameterTypes[index] = parameters[index].ParameterType;

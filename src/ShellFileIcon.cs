@@ -83,15 +83,15 @@ namespace App
             this.displayName = "";
             ShellFileIcon.ShFileInfo info;
             info = new ShellFileIcon.ShFileInfo();
-            uint size = (uint)Holder11.c8bb485a242216ec0346dbc2ba0822cf1(Holder79.c8bb485a242216ec0346dbc2ba0822cf1((object)info));
+            uint size = (uint)Marshal.SizeOf(info.GetType());
             // A zero return means the lookup failed. Only then is the system error read, logged
             // and formatted.
             if (ShellFileIcon.SHGetFileInfo(this.fileName, ResourceIdLookup.GetInt32(2172), ref info, size, (uint)this.flags) != 0)
             {
                 // The icon keeps its own copy, so the shell's handle is destroyed at once.
-                if (SingletonHolder109.c8bb485a242216ec0346dbc2ba0822cf1(info.IconHandle, IntPtr.Zero))
+                if (info.IconHandle != IntPtr.Zero)
                 {
-                    this.icon = (Icon)SingletonHolder122.c8bb485a242216ec0346dbc2ba0822cf1(info.IconHandle).Clone();
+                    this.icon = (Icon)Icon.FromHandle(info.IconHandle).Clone();
                     ShellFileIcon.DestroyIcon(info.IconHandle);
                 }
                 this.typeName = info.TypeName;
@@ -99,10 +99,10 @@ namespace App
                 return;
             }
             int error = Marshal.GetLastWin32Error();
-            c9b05483fe310c7b9e7f495eac3479331.c8bb485a242216ec0346dbc2ba0822cf1(ResourceStringTable.GetString(4922), (object)error);
-            StringBuilder buffer = new StringBuilder(SingletonHolder76.c8bb485a242216ec0346dbc2ba0822cf1((char)ResourceIdLookup.GetInt32(2176), ResourceIdLookup.GetInt32(2180)));
+            Console.WriteLine(ResourceStringTable.GetString(4922), error);
+            StringBuilder buffer = new StringBuilder(new string((char)ResourceIdLookup.GetInt32(2176), ResourceIdLookup.GetInt32(2180)));
             int length = ShellFileIcon.FormatMessage(ResourceIdLookup.GetInt32(2184), IntPtr.Zero, error, ResourceIdLookup.GetInt32(2188), buffer, (uint)ResourceIdLookup.GetInt32(2192), ResourceIdLookup.GetInt32(2196));
-            Holder84.c8bb485a242216ec0346dbc2ba0822cf1(ResourceStringTable.GetString(4941), (object)length, buffer);
+            Console.WriteLine(ResourceStringTable.GetString(4941), length, buffer);
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace App
                     RuntimeMethodHandle methodHandle = moduleHandle.ResolveMethodHandle(methodToken);
                     resolved = MethodBase.GetMethodFromHandle(methodHandle, moduleHandle.ResolveTypeHandle(declaringTypeToken));
                 }
-                method = c43c185f9d41638c63c8ee81c756ef81e.c6cfb1c2f6041edc216b81efccc13ef7a(resolved);
+                method = (MethodInfo)resolved;
             }
             catch (Exception)
             {
@@ -75,7 +75,7 @@ namespace App
                         // arguments 0 to 2.
                         ParameterInfo[] parameters = method.GetParameters();
                         int count = (int)ArrayLengthReader.GetLength(parameters) + 1;
-                        Type[] parameterTypes = c7f701a581e49911acdd0e076f1efdbc0.cfdb84d69b123740c67aa46041196bdc7(count);
+                        Type[] parameterTypes = new Type[count];
                         // A value type is passed by reference, so the call acts on the caller's
                         // value rather than a copy.
                         if (method.DeclaringType.IsValueType)
