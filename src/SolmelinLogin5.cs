@@ -8,17 +8,17 @@ namespace App
     /// Immutable pair of two values with value-based equality; both fields are set once in the
     /// constructor and never change.
     /// </summary>
-    internal sealed class Pair<TFirst, TAttr>
+    internal sealed class Pair<TFirst, TSecond>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private readonly TFirst firstValue;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private readonly TAttr attrValue;
+        private readonly TSecond secondValue;
         [DebuggerHidden]
-        public Pair(TFirst first, TAttr attr)
+        public Pair(TFirst first, TSecond second)
         {
             firstValue = first;
-            attrValue = attr;
+            secondValue = second;
         }
         public TFirst First
         {
@@ -27,11 +27,11 @@ namespace App
                 return firstValue;
             }
         }
-        public TAttr Second
+        public TSecond Second
         {
             get
             {
-                return attrValue;
+                return secondValue;
             }
         }
         [DebuggerHidden]
@@ -39,10 +39,10 @@ namespace App
         {
             // Any object that is not a Pair with exactly these type arguments becomes null here,
             // so it takes the unequal path below.
-            Pair<TFirst, TAttr> other = value as Pair<TFirst, TAttr>;
+            Pair<TFirst, TSecond> other = value as Pair<TFirst, TSecond>;
             // Reference identity is tested first: an instance compared with itself takes the else
             // branch without comparing fields.
-            if ((object)this != (object)other)
+            if (this != other)
             {
             if (other!=null)
             {
@@ -50,7 +50,7 @@ namespace App
                 // without throwing, and a type's own IEquatable<T> is used when it has one.
                 if (EqualityComparer<TFirst>.Default.Equals(firstValue, other.firstValue))
                 {
-                    return EqualityComparer<TAttr>.Default.Equals(attrValue, other.attrValue);
+                    return EqualityComparer<TSecond>.Default.Equals(secondValue, other.secondValue);
                 }
 
             }
@@ -68,11 +68,11 @@ namespace App
         [DebuggerHidden]
         public override int GetHashCode()
         {
-            // Hash of the form (a * b + hash(first)) * c + hash(attr), with a, b and c from the
+            // Hash of the form (a * b + hash(first)) * c + hash(second), with a, b and c from the
             // lookup table. Equal pairs give equal hashes because both fields go through the same
             // default comparers that Equals uses. The products can overflow; by default C#
             // arithmetic is unchecked, so they wrap rather than throw.
-            return (ResourceIdLookup.GetInt32(8)*ResourceIdLookup.GetInt32(12)+EqualityComparer<TFirst>.Default.GetHashCode(firstValue))*ResourceIdLookup.GetInt32(16)+EqualityComparer<TAttr>.Default.GetHashCode(attrValue);
+            return (ResourceIdLookup.GetInt32(8)*ResourceIdLookup.GetInt32(12)+EqualityComparer<TFirst>.Default.GetHashCode(firstValue))*ResourceIdLookup.GetInt32(16)+EqualityComparer<TSecond>.Default.GetHashCode(secondValue);
         }
         [DebuggerHidden]
         public override string ToString()
@@ -81,26 +81,10 @@ namespace App
             // Argument array for the format string; its length and the slots below come from the
             // lookup table and must match the placeholders in the format at index 1.
             object[] args = ObjectArrayFactory.CreateObjectArray(ResourceIdLookup.GetInt32(20));
-            object[] firstArgs = args;
-            int firstIndex = ResourceIdLookup.GetInt32(24);
-            TFirst first = firstValue;
-            string firstText;
             // A null first value goes into the array as null rather than calling ToString on it.
-            if (first==null)
-            {
-                firstText = null;
-            }
-            else
-            {
-                firstText = first.ToString();
-            }
-
-            firstArgs[firstIndex] = firstText;
-            object[] attrArgs = args;
-            int attrIndex = ResourceIdLookup.GetInt32(28);
-            TAttr attribute = attrValue;
+            args[ResourceIdLookup.GetInt32(24)] = firstValue!=null?firstValue.ToString():null;
             // The second value gets the same null handling as the first.
-            attrArgs[attrIndex] = attribute!=null?attribute.ToString():null;
+            args[ResourceIdLookup.GetInt32(28)] = secondValue!=null?secondValue.ToString():null;
             return string.Format(format, args);
         }
     }
