@@ -41,21 +41,20 @@ namespace App {
             options=new OptionList();
             Errors=new List<Exception>();
             HasParams=ResourceIdLookup.GetInt32(1872) != 0;
-            string[] e;
-            arguments= (e=args)!=null ?e:Environment.GetCommandLineArgs();
-            string[] f=prefixes;
-            if(f==null){
-                f=new string[ResourceIdLookup.GetInt32(1876)];
-                f[ResourceIdLookup.GetInt32(1880)]=ResourceStringTable.GetString(4637);
-                f[ResourceIdLookup.GetInt32(1884)]=ResourceStringTable.GetString(4640);
-                f[ResourceIdLookup.GetInt32(1888)]=ResourceStringTable.GetString(4643);
+            arguments= args ?? Environment.GetCommandLineArgs();
+            string[] prefixList=prefixes;
+            if(prefixList==null){
+                prefixList=new string[ResourceIdLookup.GetInt32(1876)];
+                prefixList[ResourceIdLookup.GetInt32(1880)]=ResourceStringTable.GetString(4637);
+                prefixList[ResourceIdLookup.GetInt32(1884)]=ResourceStringTable.GetString(4640);
+                prefixList[ResourceIdLookup.GetInt32(1888)]=ResourceStringTable.GetString(4643);
             }
-            optionPrefixes=f;
+            optionPrefixes=prefixList;
             optionsType=typeof(T);
             // A member is bound only when the count of OptionAttribute instances on it equals the
             // looked-up value; members with any other count are ignored.
-            options.AddRange(optionsType.GetProperties((BindingFlags)ResourceIdLookup.GetInt32(1892)).Select((PropertyInfo c) => new Pair<PropertyInfo, object[]>(c,c.GetCustomAttributes(typeof(OptionAttribute),ResourceIdLookup.GetInt32(2296) != 0))).Where((Pair<PropertyInfo, object[]> c) => c.Second.Length==ResourceIdLookup.GetInt32(2300)).Select((Pair<PropertyInfo, object[]> c) => new OptionBinding(){Property=c.First,Option=(OptionAttribute)c.Second.First<object>()}));
-            options.AddRange(optionsType.GetFields((BindingFlags)ResourceIdLookup.GetInt32(1896)).Select((FieldInfo c) => new Pair<FieldInfo, object[]>(c,c.GetCustomAttributes(typeof(OptionAttribute),ResourceIdLookup.GetInt32(2304) != 0))).Where((Pair<FieldInfo, object[]> c) => c.Second.Length==ResourceIdLookup.GetInt32(2308)).Select((Pair<FieldInfo, object[]> c) => new OptionBinding(){Field=c.First,Option=(OptionAttribute)c.Second.First<object>()}));
+            options.AddRange(optionsType.GetProperties((BindingFlags)ResourceIdLookup.GetInt32(1892)).Select((PropertyInfo property) => new Pair<PropertyInfo, object[]>(property,property.GetCustomAttributes(typeof(OptionAttribute),ResourceIdLookup.GetInt32(2296) != 0))).Where((Pair<PropertyInfo, object[]> pair) => pair.Second.Length==ResourceIdLookup.GetInt32(2300)).Select((Pair<PropertyInfo, object[]> pair) => new OptionBinding(){Property=pair.First,Option=(OptionAttribute)pair.Second.First<object>()}));
+            options.AddRange(optionsType.GetFields((BindingFlags)ResourceIdLookup.GetInt32(1896)).Select((FieldInfo field) => new Pair<FieldInfo, object[]>(field,field.GetCustomAttributes(typeof(OptionAttribute),ResourceIdLookup.GetInt32(2304) != 0))).Where((Pair<FieldInfo, object[]> pair) => pair.Second.Length==ResourceIdLookup.GetInt32(2308)).Select((Pair<FieldInfo, object[]> pair) => new OptionBinding(){Field=pair.First,Option=(OptionAttribute)pair.Second.First<object>()}));
         }
 
 
@@ -65,15 +64,15 @@ namespace App {
         /// prefix yields an empty name.
         /// </summary>
         private string GetOptionName(string argument) {
-            string d;
-            d=string.Empty;
-            foreach(string f in optionPrefixes.OrderByDescending<string,int>((string c) => c.Length)){
-                if(argument.StartsWith(f)){
-                    d=argument.Substring(f.Length);
+            string name;
+            name=string.Empty;
+            foreach(string prefix in optionPrefixes.OrderByDescending<string,int>((string candidate) => candidate.Length)){
+                if(argument.StartsWith(prefix)){
+                    name=argument.Substring(prefix.Length);
                     break;
                 }
             }
-            return d;
+            return name;
         }
 
 
@@ -84,68 +83,68 @@ namespace App {
         public T Parse(bool reportErrors =true) {
             Errors.Clear();
             T result=Activator.CreateInstance<T>();
-            options.ForEach(delegate(OptionBinding c) {
-                c.ApplyDefault(result);
+            options.ForEach(delegate(OptionBinding binding) {
+                binding.ApplyDefault(result);
             });
-            int e=ResourceIdLookup.GetInt32(1792);
-            while(e<arguments.Length){
+            int index=ResourceIdLookup.GetInt32(1792);
+            while(index<arguments.Length){
                 HasParams=ResourceIdLookup.GetInt32(1796) != 0;
-                string f=arguments[e];
-                string g=GetOptionName(f);
+                string argument=arguments[index];
+                string name=GetOptionName(argument);
                 // Arguments without a known prefix are skipped here, so a stray value does not
                 // stop parsing.
-                if(string.IsNullOrEmpty(g)){
-                    e+=ResourceIdLookup.GetInt32(1800);
+                if(string.IsNullOrEmpty(name)){
+                    index+=ResourceIdLookup.GetInt32(1800);
                     continue;
                 }
-                OptionBinding h=options[g];
-                if(h==null){
+                OptionBinding binding=options[name];
+                if(binding==null){
                     if(reportErrors){
-                        Errors.Add(new UnknownArgumentException(g));
+                        Errors.Add(new UnknownArgumentException(name));
                     }
-                    e+=ResourceIdLookup.GetInt32(1804);
+                    index+=ResourceIdLookup.GetInt32(1804);
                     continue;
                 }
-                if (h.Option.IsSwitch) {
-                    h.AssignValue(result,ResourceIdLookup.GetInt32(1808) != 0);
+                if (binding.Option.IsSwitch) {
+                    binding.AssignValue(result,ResourceIdLookup.GetInt32(1808) != 0);
                 }else{
                     // A valued option takes the next argument as its value; when the option is the
                     // last argument there is no value and the member keeps its default.
-                    e+=ResourceIdLookup.GetInt32(1812);
-                    if(e>=arguments.Length){
+                    index+=ResourceIdLookup.GetInt32(1812);
+                    if(index>=arguments.Length){
                         continue;
                     }
                     try{
                         // The type comes from the property when bound to one, otherwise from the
                         // field; a failed conversion is caught below and recorded against the
                         // member name.
-                        object i=Convert.ChangeType(arguments[e],h.Property!=null ?h.Property.PropertyType :h.Field.FieldType);
+                        object value=Convert.ChangeType(arguments[index],binding.Property!=null ?binding.Property.PropertyType :binding.Field.FieldType);
                         // A value out of range is never stored; it is recorded as an error only
                         // when errors are reported.
-                        if(h.ValidateRange(i)){
+                        if(binding.ValidateRange(value)){
                             if(reportErrors){
-                                Errors.Add(new OutOfRangeArgumentException(h.MemberName, i, h.Option.MinValue, h.Option.MaxValue));
+                                Errors.Add(new OutOfRangeArgumentException(binding.MemberName, value, binding.Option.MinValue, binding.Option.MaxValue));
                             }
                         }else{
-                            h.AssignValue(result,i);
+                            binding.AssignValue(result,value);
                         }
-                    }catch(Exception j){
+                    }catch(Exception exception){
                         if(reportErrors){
-                            Errors.Add(new WrongArgumentException(h.MemberName, j));
+                            Errors.Add(new WrongArgumentException(binding.MemberName, exception));
                         }
                     }
                 }
-                e+=ResourceIdLookup.GetInt32(1816);
+                index+=ResourceIdLookup.GetInt32(1816);
             }
             // Mandatory options are checked after the whole argument list is read, so their
             // position does not matter; each unmet one adds a MissingArgumentException.
-            Errors.AddRange(options.Where(delegate(OptionBinding c) {
-                if(c.Option.IsMandatory){
-                    return (c.IsSpecified ?1 :0)==ResourceIdLookup.GetInt32(2312);
+            Errors.AddRange(options.Where(delegate(OptionBinding binding) {
+                if(binding.Option.IsMandatory){
+                    return (binding.IsSpecified ?1 :0)==ResourceIdLookup.GetInt32(2312);
                 }
                 return ResourceIdLookup.GetInt32(2316) != 0;
-            }).Select(delegate(OptionBinding c) {
-                return new MissingArgumentException(c.MemberName);
+            }).Select(delegate(OptionBinding binding) {
+                return new MissingArgumentException(binding.MemberName);
             }));
             return result;
         }
@@ -154,72 +153,72 @@ namespace App {
         public string BuildUsage(string header) {
             // Usage text shows every option with the first prefix only, so the prefix order set in
             // the constructor decides what users see.
-            string d=optionPrefixes.First<string>();
-            StringBuilder e=new StringBuilder(header !=null ?header : "");
+            string prefix=optionPrefixes.First<string>();
+            StringBuilder usage=new StringBuilder(header !=null ?header : "");
             // Mandatory options are listed first; OrderByDescending is stable, so options of equal
             // rank keep their declared order.
-            foreach(OptionBinding h in options.OrderByDescending<OptionBinding,bool>(delegate(OptionBinding c) {
-                return c.Option.IsMandatory;
+            foreach(OptionBinding binding in options.OrderByDescending<OptionBinding,bool>(delegate(OptionBinding candidate) {
+                return candidate.Option.IsMandatory;
             })){
-                OptionAttribute i=h.Option;
-                string j;
-                j=((i.HelpString !=null ?i.HelpString : h.MemberName.ToUpper()));
-                string k=string.Concat(d,i.Name);
-                if(i.IsSwitch){
-                    k=string.Concat(ResourceStringTable.GetString(4597),k,ResourceStringTable.GetString(4600));
+                OptionAttribute option=binding.Option;
+                string valueName;
+                valueName=((option.HelpString !=null ?option.HelpString : binding.MemberName.ToUpper()));
+                string entry=string.Concat(prefix,option.Name);
+                if(option.IsSwitch){
+                    entry=string.Concat(ResourceStringTable.GetString(4597),entry,ResourceStringTable.GetString(4600));
                 }else{
-                    k=string.Concat(k,ResourceStringTable.GetString(1245),j);
+                    entry=string.Concat(entry,ResourceStringTable.GetString(1245),valueName);
                     // Bounds are shown only when at least one exists; a missing side is printed as
                     // an empty string.
-                    if(h.HasMinimum ||h.HasMaximum){
-                        string l;
-                        l=(h.HasMinimum? h.Minimum.ToString(): "");
-                        string m;
-                        m=(h.HasMaximum? h.Maximum.ToString(): "");
-                        string[] an;
-                        an=new string[ResourceIdLookup.GetInt32(1820)];
-                        an[ResourceIdLookup.GetInt32(1824)]=k;
-                        an[ResourceIdLookup.GetInt32(1828)]=ResourceStringTable.GetString(4603);
-                        an[ResourceIdLookup.GetInt32(1832)]=l;
-                        an[ResourceIdLookup.GetInt32(1836)]=ResourceStringTable.GetString(4606);
-                        an[ResourceIdLookup.GetInt32(1840)]=m;
-                        an[ResourceIdLookup.GetInt32(1844)]=ResourceStringTable.GetString(4609);
-                        k=string.Concat(an);
+                    if(binding.HasMinimum ||binding.HasMaximum){
+                        string minimum;
+                        minimum=(binding.HasMinimum? binding.Minimum.ToString(): "");
+                        string maximum;
+                        maximum=(binding.HasMaximum? binding.Maximum.ToString(): "");
+                        string[] parts;
+                        parts=new string[ResourceIdLookup.GetInt32(1820)];
+                        parts[ResourceIdLookup.GetInt32(1824)]=entry;
+                        parts[ResourceIdLookup.GetInt32(1828)]=ResourceStringTable.GetString(4603);
+                        parts[ResourceIdLookup.GetInt32(1832)]=minimum;
+                        parts[ResourceIdLookup.GetInt32(1836)]=ResourceStringTable.GetString(4606);
+                        parts[ResourceIdLookup.GetInt32(1840)]=maximum;
+                        parts[ResourceIdLookup.GetInt32(1844)]=ResourceStringTable.GetString(4609);
+                        entry=string.Concat(parts);
                     }
-                    if (!i.IsMandatory) {
-                        k=string.Concat(ResourceStringTable.GetString(4597),k,ResourceStringTable.GetString(4600));
+                    if (!option.IsMandatory) {
+                        entry=string.Concat(ResourceStringTable.GetString(4597),entry,ResourceStringTable.GetString(4600));
                     }
                 }
-                e.Append(string.Concat(ResourceStringTable.GetString(1245),k));
+                usage.Append(string.Concat(ResourceStringTable.GetString(1245),entry));
             }
-            e.AppendLine();
-            List<OptionBinding> f=options.OrderByDescending<OptionBinding,bool>(delegate(OptionBinding c) {
-                return c.Option.IsMandatory;
+            usage.AppendLine();
+            List<OptionBinding> sortedOptions=options.OrderByDescending<OptionBinding,bool>(delegate(OptionBinding candidate) {
+                return candidate.Option.IsMandatory;
             }).ToList<OptionBinding>();
-            if(f.Any<OptionBinding>()){
-                e.AppendLine(ResourceStringTable.GetString(4612));
-                foreach(OptionBinding p in f){
-                    OptionAttribute q=p.Option;
-                    string[] bl=new string[ResourceIdLookup.GetInt32(1848)];
-                    bl[ResourceIdLookup.GetInt32(1852)]=ResourceStringTable.GetString(4627);
-                    bl[ResourceIdLookup.GetInt32(1856)]=d;
-                    bl[ResourceIdLookup.GetInt32(1860)]=q.Name;
-                    bl[ResourceIdLookup.GetInt32(1864)]=ResourceStringTable.GetString(4632);
+            if(sortedOptions.Any<OptionBinding>()){
+                usage.AppendLine(ResourceStringTable.GetString(4612));
+                foreach(OptionBinding binding in sortedOptions){
+                    OptionAttribute option=binding.Option;
+                    string[] parts=new string[ResourceIdLookup.GetInt32(1848)];
+                    parts[ResourceIdLookup.GetInt32(1852)]=ResourceStringTable.GetString(4627);
+                    parts[ResourceIdLookup.GetInt32(1856)]=prefix;
+                    parts[ResourceIdLookup.GetInt32(1860)]=option.Name;
+                    parts[ResourceIdLookup.GetInt32(1864)]=ResourceStringTable.GetString(4632);
                     // The description falls back to the help string, then to text built from the
                     // member name, so every option gets a line.
-                    bl[ResourceIdLookup.GetInt32(1868)]=q.HelpDescription ?? q.HelpString ?? p.MemberName.ToUpper();
-                    e.AppendLine(string.Concat(bl));
+                    parts[ResourceIdLookup.GetInt32(1868)]=option.HelpDescription ?? option.HelpString ?? binding.MemberName.ToUpper();
+                    usage.AppendLine(string.Concat(parts));
                 }
             }
-            return e.ToString();
+            return usage.ToString();
         }
 
 
         public string FormatArguments() {
             // Arguments containing the separator string are wrapped in the quote string so the
             // joined line can be split back into the same arguments.
-            return string.Join(ResourceStringTable.GetString(1245),arguments.Select<string,string>(delegate(string c) {
-                return c.Contains(ResourceStringTable.GetString(1245))?string.Concat(ResourceStringTable.GetString(4979),c,ResourceStringTable.GetString(4979)) :c;
+            return string.Join(ResourceStringTable.GetString(1245),arguments.Select<string,string>(delegate(string argument) {
+                return argument.Contains(ResourceStringTable.GetString(1245))?string.Concat(ResourceStringTable.GetString(4979),argument,ResourceStringTable.GetString(4979)) :argument;
             }));
         }
 

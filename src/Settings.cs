@@ -29,7 +29,7 @@ namespace App
 		}
 	}
 
-	[DebuggerDisplay("{Attribute.Name}")]
+	[DebuggerDisplay("{Option.Name}")]
 	public sealed class OptionBinding
 	{
 		public PropertyInfo Property;
