@@ -162,7 +162,7 @@ namespace App {
             })){
                 OptionAttribute option=binding.Option;
                 string valueName;
-                valueName=((option.HelpString !=null ?option.HelpString : binding.MemberName.ToUpper()));
+                valueName=option.HelpString !=null ?option.HelpString : binding.MemberName.ToUpper();
                 string entry=string.Concat(prefix,option.Name);
                 if(option.IsSwitch){
                     entry=string.Concat(ResourceStringTable.GetString(4597),entry,ResourceStringTable.GetString(4600));

@@ -48,7 +48,7 @@ namespace App
 				// binding with neither set throws here.
 				PropertyInfo property = Property;
 				string name;
-				if ((object)property == null)
+				if (property == null)
 				{
 					name = null;
 				}
@@ -69,8 +69,8 @@ namespace App
 			get
 			{
 				PropertyInfo property = Property;
-				Type type = ((object)property == null) ? null : property.PropertyType;
-				if ((object)type == null)
+				Type type = (property == null) ? null : property.PropertyType;
+				if (type == null)
 				{
 					type = Field.FieldType;
 				}
@@ -96,8 +96,7 @@ namespace App
 		{
 			get
 			{
-				double? minimum = Minimum;
-				return minimum.HasValue;
+				return Minimum.HasValue;
 			}
 		}
 
@@ -117,8 +116,7 @@ namespace App
 		{
 			get
 			{
-				double? maximum = Maximum;
-				return maximum.HasValue;
+				return Maximum.HasValue;
 			}
 		}
 

@@ -81,8 +81,7 @@ namespace App
             this.icon = Properties.Resources.AppIcon;
             this.typeName = "";
             this.displayName = "";
-            ShellFileIcon.ShFileInfo info;
-            info = new ShellFileIcon.ShFileInfo();
+            ShellFileIcon.ShFileInfo info = new ShellFileIcon.ShFileInfo();
             uint size = (uint)Marshal.SizeOf(info.GetType());
             // A zero return means the lookup failed. Only then is the system error read, logged
             // and formatted.
