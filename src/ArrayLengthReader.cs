@@ -5,9 +5,9 @@ namespace App
 		/// <summary>
 		/// Returns the length as nuint; a null array throws NullReferenceException.
 		/// </summary>
-		internal static nuint GetLength(object[] c)
+		internal static nuint GetLength(object[] array)
 		{
-			return (nuint)c.Length;
+			return (nuint)array.Length;
 		}
 	}
 }

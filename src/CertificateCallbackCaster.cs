@@ -6,9 +6,9 @@ namespace App
 		/// <summary>
 		/// Null passes through; an object of another delegate type throws InvalidCastException.
 		/// </summary>
-		internal static RemoteCertificateValidationCallback ToCertificateCallback(object c)
+		internal static RemoteCertificateValidationCallback ToCertificateCallback(object value)
 		{
-			return (RemoteCertificateValidationCallback)c;
+			return (RemoteCertificateValidationCallback)value;
 		}
 	}
 }

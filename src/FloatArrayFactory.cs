@@ -5,9 +5,9 @@ namespace App
 		/// <summary>
 		/// Elements start at 0f; a negative count throws OverflowException.
 		/// </summary>
-		internal static float[] CreateFloatArray(int c)
+		internal static float[] CreateFloatArray(int count)
 		{
-			return new float[c];
+			return new float[count];
 		}
 	}
 }

@@ -5,9 +5,9 @@ namespace App
 		/// <summary>
 		/// Only the outer array is created; every inner float array starts null.
 		/// </summary>
-		internal static float[][] CreateJaggedFloatArray(int c)
+		internal static float[][] CreateJaggedFloatArray(int count)
 		{
-			return new float[c][];
+			return new float[count][];
 		}
 	}
 }

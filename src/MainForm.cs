@@ -118,7 +118,7 @@ namespace App
                 this.logoffButton.Enabled = true;
                 this.logoffMenuItem.Enabled = true;
                 // Minimizing raises Resize, which moves the window into the tray.
-                base.WindowState = FormWindowState.Minimized;
+                this.WindowState = FormWindowState.Minimized;
             }
         }
         private void Logoff_Click(object sender, EventArgs e)
@@ -152,8 +152,8 @@ namespace App
             // The icon is refreshed before it is shown, so it never appears with a stale image.
             this.UpdateTrayIcon();
             // When minimized, the tray icon replaces the taskbar button. Restoring reverses both.
-            this.trayIcon.Visible = (base.WindowState == FormWindowState.Minimized);
-            base.ShowInTaskbar = (base.WindowState != FormWindowState.Minimized);
+            this.trayIcon.Visible = (this.WindowState == FormWindowState.Minimized);
+            this.ShowInTaskbar = (this.WindowState != FormWindowState.Minimized);
         }
         private void TrayIcon_MouseDoubleClick(object sender, MouseEventArgs e)
         {
@@ -165,7 +165,7 @@ namespace App
             // enabled.
             this.passwordTextBox.Text = "";
             this.Show();
-            base.WindowState = FormWindowState.Normal;
+            this.WindowState = FormWindowState.Normal;
             this.Activate();
         }
         private void Exit_Click(object sender, EventArgs e)
@@ -219,9 +219,9 @@ namespace App
         {
             // The status event can come from a thread other than the UI thread. The call is
             // marshalled back and returns early, so only the UI thread ever touches the list.
-            if (base.InvokeRequired)
+            if (this.InvokeRequired)
             {
-                base.Invoke(new MethodInvoker(() => this.AddLogEntry(status, message)));
+                this.Invoke(new MethodInvoker(() => this.AddLogEntry(status, message)));
                 return;
             }
             DateTime now = DateTime.Now;
@@ -357,7 +357,7 @@ namespace App
             this.mainMenuStrip.SuspendLayout();
             this.loginPanel.SuspendLayout();
             this.trayMenu.SuspendLayout();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.mainMenuStrip.Items.AddRange(new ToolStripItem[]
             {
                 this.shortcutMenuItem,
@@ -577,28 +577,28 @@ namespace App
             this.notificationsMenuItem.Size = new Size(192, 22);
             this.notificationsMenuItem.Text = "ٶښٶ܁۴ޙۯ";
             this.notificationsMenuItem.CheckedChanged += new EventHandler(this.Notifications_CheckedChanged);
-            base.AutoScaleDimensions = new SizeF(6f, 13f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(322, 407);
-            base.Controls.Add(this.logListView);
-            base.Controls.Add(this.loginPanel);
-            base.Controls.Add(this.mainMenuStrip);
+            this.AutoScaleDimensions = new SizeF(6f, 13f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(322, 407);
+            this.Controls.Add(this.logListView);
+            this.Controls.Add(this.loginPanel);
+            this.Controls.Add(this.mainMenuStrip);
             this.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            base.FormBorderStyle = FormBorderStyle.FixedSingle;
-            base.MainMenuStrip = this.mainMenuStrip;
-            base.MaximizeBox = false;
-            base.Name = "MainForm";
-            base.StartPosition = FormStartPosition.CenterScreen;
+            this.FormBorderStyle = FormBorderStyle.FixedSingle;
+            this.MainMenuStrip = this.mainMenuStrip;
+            this.MaximizeBox = false;
+            this.Name = "MainForm";
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "";
-            base.Load += new EventHandler(this.MainForm_Load);
-            base.Resize += new EventHandler(this.MainForm_Resize);
+            this.Load += new EventHandler(this.MainForm_Load);
+            this.Resize += new EventHandler(this.MainForm_Resize);
             this.mainMenuStrip.ResumeLayout(false);
             this.mainMenuStrip.PerformLayout();
             this.loginPanel.ResumeLayout(false);
             this.loginPanel.PerformLayout();
             this.trayMenu.ResumeLayout(false);
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

@@ -5,9 +5,9 @@ namespace App
 		/// <summary>
 		/// A negative count throws OverflowException; zero gives an empty array.
 		/// </summary>
-		internal static object[] CreateObjectArray(int c)
+		internal static object[] CreateObjectArray(int count)
 		{
-			return new object[c];
+			return new object[count];
 		}
 	}
 }

@@ -13,8 +13,8 @@ namespace CaptiveLogin.Classes {
     [Serializable]
     public class MissingArgumentException : Exception {
 
-        public MissingArgumentException(string p) :
-            base($"Missing required argument: '{p}'.") {
+        public MissingArgumentException(string argument) :
+            base($"Missing required argument: '{argument}'.") {
         }
         /// <summary>
         /// Formatters call this constructor when deserializing. Without it, the Serializable
@@ -27,8 +27,8 @@ namespace CaptiveLogin.Classes {
     [Serializable]
     public class UnknownArgumentException : Exception {
 
-        public UnknownArgumentException(string p) :
-            base($"Unkown argument: '{p}'.") {
+        public UnknownArgumentException(string argument) :
+            base($"Unkown argument: '{argument}'.") {
         }
         protected UnknownArgumentException(SerializationInfo info, StreamingContext context) : base(info, context) {
         }
@@ -38,8 +38,8 @@ namespace CaptiveLogin.Classes {
     [Serializable]
     public class OutOfRangeArgumentException : Exception {
 
-        public OutOfRangeArgumentException(string p, object value, double min, double max) :
-            base($"Argument '{p}' out of range: {value} is not within [{min}, {max}].") {
+        public OutOfRangeArgumentException(string argument, object value, double min, double max) :
+            base($"Argument '{argument}' out of range: {value} is not within [{min}, {max}].") {
         }
         protected OutOfRangeArgumentException(SerializationInfo info, StreamingContext context) : base(info, context) {
         }
@@ -52,8 +52,8 @@ namespace CaptiveLogin.Classes {
         /// The message names only the argument and ends with a colon. The reason it was rejected
         /// travels in innerException, so handlers should show both.
         /// </summary>
-        public WrongArgumentException(string p, Exception innerException) :
-           base($"Required argument '{p}':", innerException) {
+        public WrongArgumentException(string argument, Exception innerException) :
+           base($"Required argument '{argument}':", innerException) {
         }
 
         protected WrongArgumentException(SerializationInfo info, StreamingContext context) : base(info, context) {
